@@ -66,7 +66,7 @@ namespace DIN2
 
         string[] noConnect  = { "Нет связи с прибором.", "No device communication." };
         string[] errConnect = { "Ошибка связи", "Communication error" };
-        string[] archEmpty = { "Архив данных пуст!", "Communication error" };
+        string[] archEmpty = { "Архив данных пуст!", "The data archive is empty!" };
         string[] readData = { "Чтение данных", "Read data" };
 
         string[] sayTime = { "Время, ", "Time, " };
@@ -996,6 +996,9 @@ namespace DIN2
                 FFT_FilterProcess.Invoke(GetChecked());
             else
                 Window_FilterProcess.Invoke(GetChecked());
+            // The selected process is drawn again with its new filter result.
+            if (treeView1.SelectedNode != null)
+                ShowProcess(selProcess);
         }
     }
 }

@@ -62,9 +62,7 @@ namespace DIN2.Filters
                 output[i] = 0;
                 for (int k = 0; k < M; k++)
                 {
-                    // The condition is i-k > 0, so data[0] is never used directly and is replaced
-                    // by aver as well.
-                    if (i - k > 0)
+                    if (i - k >= 0)
                         output[i] += h[k] * data[i - k];
                     else
                         output[i] += h[k] * aver;

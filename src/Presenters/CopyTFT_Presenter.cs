@@ -28,8 +28,9 @@ namespace DIN2.Presenters
                 View.Progress = 0;
                 tUSB usb = new tUSB();
                 // The buffer is fixed at 240x320, one USB read per row, and Progress counts rows
-                // from 0 to 320.
-                Bitmap screenshot = new Bitmap(240, 320, PixelFormat.Format16bppRgb565);
+                // from 0 to 320. The bitmap is 24-bit RGB: it holds the same 5-bit channels, and
+                // libgdiplus cannot set pixels of a 16-bit RGB565 bitmap.
+                Bitmap screenshot = new Bitmap(240, 320, PixelFormat.Format24bppRgb);
                 for (int y = 0; y < screenshot.Height; y++)
                 {
                     // A failed row read stops the loop, and the partly filled bitmap is still

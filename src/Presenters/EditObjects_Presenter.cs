@@ -48,8 +48,8 @@ namespace DIN2.Presenters
             View.DeviceRead += new Action(() =>
             {
                 tUSB usb = new tUSB();
-                // 105 is passed as the read length, which is only five slots of 21 bytes, yet the
-                // loop below copies ten slots from usb.Buff.
+                // The read length of 105 counts 16-bit words: 210 bytes, the ten slots of 21 bytes
+                // that the loop below copies from usb.Buff.
                 if (!usb.ReadData(USBcmd.rdObjects, 0, usb.Buff, 105))
                     return;
                 byte[] bytes = new byte[LEN_OBJ];

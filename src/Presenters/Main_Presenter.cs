@@ -27,10 +27,7 @@ namespace DIN2.Presenters
         string[] sayProcess = { "Процесс №", "Process #" };
         string[] noConnect = { "Нет связи с прибором.", "No device communication." };
         string[] errConnect = { "Ошибка связи", "Communication error" };
-        /// <summary>
-        /// The English text here is "Communication error", not a translation of "archive empty".
-        /// </summary>
-        string[] archEmpty = { "Архив данных пуст!", "Communication error" };
+        string[] archEmpty = { "Архив данных пуст!", "The data archive is empty!" };
         string[] readData = { "Чтение данных", "Read data" };
         string[] sayTime = { "Время, ", "Time, " };
         string[] saySec = { "с", "s" };

@@ -121,10 +121,9 @@ namespace DIN2.Service
             saveFileDialog.Filter = "Bitmap File *.bmp|*.bmp|Image File *.jpg|*.jpg";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                // The extension is compared case-sensitively, so a name ending in ".JPG" falls to
-                // the default branch and nothing is saved.
+                // The extension is compared ignoring case, so ".JPG" is saved as ".jpg" is.
                 string ext = System.IO.Path.GetExtension(saveFileDialog.FileName);
-                switch (ext)
+                switch (ext.ToLowerInvariant())
                 {
                     case ".jpg":
                         using (FileStream fS = new FileStream(saveFileDialog.FileName, FileMode.Create))
@@ -206,7 +205,7 @@ namespace DIN2.Service
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.InitialDirectory = Application.StartupPath;
             saveFileDialog.Title = "Сохранение архива динамических данных";
-            saveFileDialog.FileName = "Archive_Stat.dat";
+            saveFileDialog.FileName = "Archive_Dyn.dat";
             saveFileDialog.Filter = "Archive *.dat|*.dat";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
