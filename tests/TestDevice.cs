@@ -89,10 +89,10 @@ namespace DIN2.Tests
         }
 
         /// <summary> Runs a private event handler of a form, as its control would. </summary>
-        public static void Handle(object form, string handler)
+        public static void Handle(object form, string handler, object sender = null)
         {
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(form, new object[] { form, EventArgs.Empty });
+                .Invoke(form, new object[] { sender ?? form, EventArgs.Empty });
         }
     }
 }
