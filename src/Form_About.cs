@@ -10,6 +10,7 @@ namespace DIN2
     public partial class Form_About : Form
     {
         string[] sayAbout = { "О программе", "About" };
+        string[] sayVersion = { "Версия ", "Version " };
 
         public Form_About()
         {
@@ -17,7 +18,7 @@ namespace DIN2
             Text = sayAbout[Program.Fmain.langID];
             AssemblyName name = Assembly.GetExecutingAssembly().GetName();
             labelName.Text = name.Name;
-            labelVersion.Text = name.Version.ToString();
+            labelVersion.Text = sayVersion[Program.Fmain.langID] + name.Version;
         }
 
         private void buttonOK_Click(object sender, EventArgs e)

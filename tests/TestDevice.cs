@@ -77,6 +77,7 @@ namespace DIN2.Tests
                 Program.Fmain.MyUsbDevice?.Close();
                 Program.Fmain.Dispose();
             }
+            Properties.Settings.Default.Language = "ru-RU";
             Program.Fmain = new Form_Main();
             Program.Fmain.checkUSB();
             return Program.Fmain;

@@ -17,6 +17,8 @@ namespace DIN2.Views
         string[] sayTitle = { "Результат фильтрации", "Filter result" };
         string[] sayProcess = { "Процесс №", "Process #" };
         string[] sayFiltred = { " (фильтр)", " (filtered)" };
+        string[] sayTime = { "Время", "Time" };
+        string[] sayF = { "Сила F", "Force F" };
 
         #endregion
 
@@ -29,6 +31,8 @@ namespace DIN2.Views
         {
             InitializeComponent();
             Text = zedGraph1.GraphPane.Title.Text = sayTitle[langID];
+            zedGraph1.GraphPane.XAxis.Title.Text = sayTime[langID];
+            zedGraph1.GraphPane.YAxis.Title.Text = sayF[langID];
         }
 
         /// <summary> Рисует кривую силы каждой записи и, где есть, её результат фильтрации. </summary>
@@ -45,19 +49,20 @@ namespace DIN2.Views
                     double dlt = record.recordFM.Tdyn / (double)RecordFM.NUM_FX;
                     string label = string.Format("{0}{1:00}", sayProcess[langID], record.recordFM.number);
                     Color color = colors[i % colors.Length];
-                    AddCurve(pane, label, color, record.DataF, dlt);
+                    // Результат БПФ длиннее записи (дополнен нулями): рисуется только длина записи.
                     if (record.FiltredDataF != null)
-                        AddCurve(pane, label + sayFiltred[langID], ControlPaint.Dark(color), record.FiltredDataF, dlt);
+                        AddCurve(pane, label + sayFiltred[langID], ControlPaint.Dark(color), record.FiltredDataF, record.DataF.Length, dlt);
+                    AddCurve(pane, label, color, record.DataF, record.DataF.Length, dlt);
                 }
                 zedGraph1.AxisChange();
                 zedGraph1.Invalidate();
             }
         }
 
-        static void AddCurve(GraphPane pane, string label, Color color, float[] data, double dlt)
+        static void AddCurve(GraphPane pane, string label, Color color, float[] data, int num, double dlt)
         {
             PointPairList list = new PointPairList();
-            for (int i = 0; i < data.Length; i++)
+            for (int i = 0; i < num; i++)
                 list.Add(i * dlt, data[i]);
             pane.AddCurve(label, list, color, SymbolType.None);
         }
