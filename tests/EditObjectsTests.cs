@@ -44,6 +44,7 @@ namespace DIN2.Tests
             Click("btnRead");
             for (int i = 0; i < 5; i++)
                 Assert.Equal("Name" + (i * 2 + 1), form.GetObjectName(i));
+            Assert.Equal("Name1", Program.Fmain.strObject[4 + 1]);
         }
 
         [Fact]

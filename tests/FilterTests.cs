@@ -85,5 +85,23 @@ namespace DIN2.Tests
             Assert.NotNull(f.RecordFM[0].FiltredDataF);
             Assert.Null(f.RecordFM[1].FiltredDataF);
         }
+
+        [Fact]
+        public void Result_ShowsCheckedCurvesWithTheirResults()
+        {
+            Form_Main f = TestDevice.StartMain();
+            f.RecordFM = new List<RecordFM> { new RecordFM(TestDevice.Dynamic(1, 0, 100)), new RecordFM(TestDevice.Dynamic(2, 0, 200)) };
+            f.RecordFM[0].FiltredDataF = new float[4096];
+            TestDevice.Field<CheckBox>(f, "cbFiltration").Checked = true;
+            TestDevice.Field<TreeView>(f, "treeView1").Nodes[0].Checked = true;
+
+            TestDevice.Handle(f, "btnFilterResult_Click");
+            ZedGraph.CurveList curves = TestDevice.Field<ZedGraph.ZedGraphControl>(Application.OpenForms[Application.OpenForms.Count - 1], "zedGraph1").GraphPane.CurveList;
+            Assert.Equal(new[] { 1000, 1000 }, curves.Select(c => c.Points.Count));
+
+            TestDevice.Field<TreeView>(f, "treeView1").Nodes[0].Checked = false;
+            TestDevice.Handle(f, "btnFilterResult_Click");
+            Assert.Empty(TestDevice.Field<ZedGraph.ZedGraphControl>(Application.OpenForms[Application.OpenForms.Count - 1], "zedGraph1").GraphPane.CurveList);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Windows.Forms;
+using DIN2.Models;
 using DIN2.USB;
 using Xunit;
 
@@ -16,10 +17,12 @@ namespace DIN2.Tests
 
             TestDevice.Handle(main, "button_ReadData_Click");
 
-            Assert.Equal(new short[] { 1, 2 }, main.RecordEE.ConvertAll(r => r.number).ToArray());
+            Assert.Equal(new[] { TestDevice.Static(1, 64, 0), TestDevice.Static(2, 0, 1) }, main.RecordEE);
             Assert.Equal(2, TestDevice.Field<ListView>(main, "listView2").Items.Count);
-            Assert.Equal(new[] { 1, 2 }, main.RecordFM.ConvertAll(r => (int)r.recordFM.number).ToArray());
-            Assert.Equal(200f, main.RecordFM[1].DataF[0]);
+            RecordFM expected = new RecordFM(TestDevice.Dynamic(2, 0, 200f));
+            Assert.Equal(expected.recordFM, main.RecordFM[1].recordFM);
+            Assert.Equal(expected.DataF, main.RecordFM[1].DataF);
+            Assert.Equal(1, main.RecordFM[0].recordFM.number);
             TreeView tree = TestDevice.Field<TreeView>(main, "treeView1");
             Assert.Equal("Процесс № 02", tree.Nodes[1].Text);
             Assert.False(main.IsBusy);
@@ -40,6 +43,21 @@ namespace DIN2.Tests
             Assert.Equal(main.strObject[4], details.Items[3].SubItems[1].Text);
             Assert.Equal("1000", details.Items[4].SubItems[1].Text);
             Assert.Equal(1000, TestDevice.Field<ZedGraph.ZedGraphControl>(main, "zedGraph1").GraphPane.CurveList[0].Points.Count);
+        }
+
+        [Fact]
+        public void CopyPutsTheDetailsOnTheClipboard()
+        {
+            TestDevice.CreateWithArchive();
+            Form_Main main = TestDevice.StartMain();
+            main.RecordFM = main.ReadDynamic(2);
+            main.ShowProcess(1);
+
+            main.CopyListViewToClipboard(TestDevice.Field<ListView>(main, "listView1"));
+
+            string[] lines = Clipboard.GetText().Split('\n');
+            Assert.Equal(9, lines.Length);
+            Assert.EndsWith("\t№ 01\t", lines[1]);
         }
 
         [Fact]

@@ -57,8 +57,9 @@ namespace DIN2.Presenters
                 for (int i = 0; i < NUM_OBJ; i++)
                 {
                     Array.Copy(usb.Buff, i * LEN_OBJ, bytes, 0, LEN_OBJ);
-                    // Slot 4+i in strObject: the first four entries are left untouched here.
-                    strObject[4 + i] = cd.GetString(bytes);
+                    // Slot 4+i in strObject: the first four entries are left untouched here. A name
+                    // ends at its zero terminator.
+                    strObject[4 + i] = cd.GetString(bytes).Split('\0')[0];
                 }
                 for (int i = 0; i < 5; i++)
                 {
