@@ -48,6 +48,18 @@ namespace DIN2.Tests
         }
 
         [Fact]
+        public void Read_DecodesRussianNamesAsWindows1251()
+        {
+            WriteNames();
+            byte[] dev = File.ReadAllBytes(Objects);
+            Encoding.GetEncoding(1251).GetBytes("Кран №1\0").CopyTo(dev, 0);
+            File.WriteAllBytes(Objects, dev);
+            Program.Fmain.langID = 0;
+            Click("btnRead");
+            Assert.Equal("Кран №1", form.GetObjectName(0));
+        }
+
+        [Fact]
         public void Write_PutsEachBoxInItsSlot()
         {
             WriteNames();

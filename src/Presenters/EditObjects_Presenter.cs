@@ -53,7 +53,8 @@ namespace DIN2.Presenters
                 if (!usb.ReadData(USBcmd.rdObjects, 0, usb.Buff, 105))
                     return;
                 byte[] bytes = new byte[LEN_OBJ];
-                System.Text.Encoding cd = System.Text.Encoding.Default;
+                // The device stores names in windows-1251, as StringToByteArray writes them.
+                System.Text.Encoding cd = System.Text.Encoding.GetEncoding(1251);
                 for (int i = 0; i < NUM_OBJ; i++)
                 {
                     Array.Copy(usb.Buff, i * LEN_OBJ, bytes, 0, LEN_OBJ);
@@ -70,6 +71,13 @@ namespace DIN2.Presenters
             });
             View.DeviceWrite += new Action(() =>
             {
+                for (int i = 0; i < 5; i++)
+                    if (String.IsNullOrEmpty(View.GetObjectName(i)))
+                    {
+                        MessageBox.Show(cantEmpty[langID], Program.Fmain.sayError[langID],
+                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
                 tUSB usb = new tUSB();
                 int numBytes;
                 byte[] buff;
