@@ -371,10 +371,10 @@ public class FFT
     static public void fft(int iNumber, double[] arrdRe, double[] arrdIm, bool bInvert)
     {
         int iLen = iNumber;
-        // The tables are built inverted here and wi is negated again in the core, so with bInvert
-        // false the net twiddle is e^(-i) and the transform is forward.
-        double[] cos = buildCosTable(iLen, true);
-        double[] sin = buildSinTable(iLen, true);
+        // wi is negated in the core, so with bInvert false the net twiddle is e^(-i) and the
+        // transform is forward.
+        double[] cos = buildCosTable(iLen, false);
+        double[] sin = buildSinTable(iLen, false);
         
         fft(arrdRe, arrdIm, cos, sin, bInvert);
     }
@@ -414,11 +414,11 @@ public class FFT
             n2 = (UInt16)(n2 / 2);
             for (j = 0; j < (n2); j++)
             {
-                // The ushort cast wraps above 65535; with the three listed sizes k stays below
-                // 2048.
+                // k is an index on a 2048-point circle, RealInPoints being 2048/base1; the ushort
+                // cast wraps above 65535, and with the three listed sizes k stays below 2048.
                 k = (UInt16)(RealInPoints * ((j * n1) % base1));
-                ArgVal1 = (float)Math.Cos(k * 2.0 * Math.PI / base1);
-                ArgVal2 = (float)Math.Sin(k * 2.0 * Math.PI / base1);
+                ArgVal1 = (float)Math.Cos(k * 2.0 * Math.PI / N_FFT_2048);
+                ArgVal2 = (float)Math.Sin(k * 2.0 * Math.PI / N_FFT_2048);
                 i = j;
                 while (i < base1)
                 {

@@ -570,11 +570,11 @@ namespace DIN2
             pane.YAxisList[YAXIS_F].Scale.Mag = 0;
             float MinVal = record.DataF.Min();
             float MaxVal = record.DataF.Max();
-            // Axis bounds are the data extremes widened by 10% and rounded to a multiple of 100.
-            // For example, a maximum of 1234 gives 1357.4; 1.3574 rounds to 1.4, so the axis ends
-            // at 1400.
-            pane.YAxisList[YAXIS_F].Scale.Min = (Math.Round(MinVal*1.1 / 1000, 1, MidpointRounding.AwayFromZero)) * 1000;
-            pane.YAxisList[YAXIS_F].Scale.Max = (Math.Round(MaxVal*1.1 / 1000, 1, MidpointRounding.AwayFromZero)) * 1000;
+            // Axis bounds are the data extremes widened outwards by 10% of their size and rounded
+            // outwards to a multiple of 100. For example, a maximum of 1234 gives 1357.4, so the
+            // axis ends at 1400; a minimum of 500 gives 450, so the axis starts at 400.
+            pane.YAxisList[YAXIS_F].Scale.Min = Math.Floor((MinVal - Math.Abs(MinVal) * 0.1) / 100) * 100;
+            pane.YAxisList[YAXIS_F].Scale.Max = Math.Ceiling((MaxVal + Math.Abs(MaxVal) * 0.1) / 100) * 100;
 
             // Sample spacing assumes NUM_FX samples over Tdyn; for example, Tdyn 5 gives 0.005 per
             // sample.

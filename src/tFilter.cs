@@ -49,8 +49,7 @@ public class tFilter
         }
         
         mSize = inpArray.Length;
-        // Rounds the length up to the next power of two from 512 to 4096; an input longer than
-        // 4096 keeps its own length, which the FFT only handles when it is already a power of two.
+        // Rounds the length up to the next power of two, at least 512.
         if(mSize<512)
         {
             mSize = 512;
@@ -66,6 +65,10 @@ public class tFilter
         else if (mSize < 4096)
         {
             mSize = 4096;
+        }
+        else
+        {
+            while ((mSize & (mSize - 1)) != 0) mSize++;
         }
         m_arrdSourceArray = new double[mSize];
         

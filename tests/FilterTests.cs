@@ -30,6 +30,32 @@ namespace DIN2.Tests
         {
             float[] y = new tFilter(Wave(5, 10, 200, 10), 1000, Fd).FilterLowpass(50);
             Assert.True(Off(y, Wave(5, 10)) < 1);
+
+            // 5000 samples are padded to 8192, the next power of two.
+            float[] longWave = Enumerable.Repeat(Wave(5, 10, 200, 10), 5).SelectMany(w => w).ToArray();
+            y = new tFilter(longWave, longWave.Length, Fd).FilterLowpass(50);
+            Assert.Equal(8192, y.Length);
+            Assert.True(Off(y.Skip(2000).ToArray(), Wave(5, 10)) < 1);
+        }
+
+        /// <summary> The forward complex transform puts e^(+i*2pi*3n/64) in bin 3, and fftEx finds a 512-sample sine in its bin. </summary>
+        [Fact]
+        public void Fft_PutsSignalInItsBin()
+        {
+            double[] re = new double[64], im = new double[64];
+            for (int n = 0; n < 64; n++)
+            {
+                re[n] = Math.Cos(2 * Math.PI * 3 * n / 64);
+                im[n] = Math.Sin(2 * Math.PI * 3 * n / 64);
+            }
+            FFT.fft(64, re, im, false);
+            Assert.Equal(64, re[3], 6);
+
+            float[] sine = new float[512];
+            for (int n = 0; n < sine.Length; n++)
+                sine[n] = (float)Math.Sin(2 * Math.PI * 8 * n / 512);
+            double[] spectrum = FFT.fftEx(sine, FFT.N_FFT_512, 1);
+            Assert.Equal(512, spectrum[8], 1);
         }
 
         [Fact]

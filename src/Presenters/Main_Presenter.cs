@@ -199,12 +199,10 @@ namespace DIN2.Presenters
                 {
                     View.RecordFM[i].FiltredDataF = null;
                 }
-                if (records == null || records.Count == 0)
+                if (records == null || records.Count == 0 || View.W_LP_Freq == null)
                     return;
                 for (int i = 0; i < records.Count; i++)
                 {
-                    // W_LP_Freq is cast from a nullable value, so an empty cutoff throws
-                    // InvalidOperationException.
                     records[i].FiltredDataF = Array.ConvertAll(
                         WindowFilter.Filter(
                             records[i].DataF,
