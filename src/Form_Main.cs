@@ -465,7 +465,7 @@ namespace DIN2
         /// Only a close by the user asks for confirmation; other close reasons go through without a
         /// prompt.
         /// </summary>
-        private void Form1_Closing(object sender, FormClosingEventArgs e)
+        private void Form_Main_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Закрывать форму по Х или нет.
             if (e.CloseReason == CloseReason.UserClosing)
