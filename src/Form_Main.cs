@@ -145,7 +145,7 @@ namespace DIN2
             {
                 // The timer's state is saved and restored so closing does not change whether
                 // polling runs.
-                bool flag = timer1.Enabled;
+                bool timerEnabled = timer1.Enabled;
                 timer1.Enabled = false;
 
                 IUsbDevice wholeUsbDevice = MyUsbDevice as IUsbDevice;
@@ -154,7 +154,7 @@ namespace DIN2
                     wholeUsbDevice.ReleaseInterface(0);
                 }
                 MyUsbDevice.Close();
-                timer1.Enabled = flag;
+                timer1.Enabled = timerEnabled;
             }
             MyUsbDevice = null;
         }
@@ -482,8 +482,7 @@ namespace DIN2
 
         private void About_MenuItem1_Click(object sender, EventArgs e)
         {
-            Form_About Note = new Form_About();
-            Note.Show();
+            new Form_About().Show();
         }
         private void copyTFT_MenuItem_Click(object sender, EventArgs e)
         {
@@ -557,7 +556,7 @@ namespace DIN2
             // Заголовки осей и графика. Шрифты
             // X-axis
             pane.XAxis.Title.Text = sayTime[langID] + (record.recordFM.fl_msec > 0 ? sayMS[langID] : saySec[langID]);
-            pane.XAxis.Scale.Max = (float)record.recordFM.Tdyn;
+            pane.XAxis.Scale.Max = record.recordFM.Tdyn;
             pane.XAxis.Title.IsOmitMag = true;
             pane.Title.Text = sayTitle[langID] + string.Format("{0:00}", record.recordFM.number);
             pane.Title.FontSpec.FontColor = System.Drawing.Color.Blue;
@@ -596,8 +595,6 @@ namespace DIN2
         {
             if ((MyUsbDevice != null) && (MyUsbDevice.IsOpen))
             {
-                Request request = new Request(USB);
-
                 IsBusy = true;
                 ReadArchive();
                 IsBusy = false;
@@ -613,9 +610,9 @@ namespace DIN2
                 {
                     int num_stat;
 
-                    if (!request.GetInt(USBcmd.rdCntEE, 0, out num_stat)) return; // Вычислить кол-во прочитанных статических записей
+                    if (!Request.GetInt(USBcmd.rdCntEE, 0, out num_stat)) return; // Вычислить кол-во прочитанных статических записей
                     int num_dyn;
-                    if (!request.GetInt(USBcmd.rdCntFM, 0, out num_dyn)) return;   // Вычислить кол-во прочитанных динамических записей
+                    if (!Request.GetInt(USBcmd.rdCntFM, 0, out num_dyn)) return;   // Вычислить кол-во прочитанных динамических записей
 
                     if ((num_dyn == 0) && (num_stat == 0))
                     {
@@ -687,9 +684,8 @@ namespace DIN2
             ToolStripMenuItem m = sender as ToolStripMenuItem;
             if (m == null)
                 return;
-            TreeView tree = treeView1;
-            for (int i = 0; i < tree.Nodes.Count; i++)
-                tree.Nodes[i].Checked = m.Checked;
+            for (int i = 0; i < treeView1.Nodes.Count; i++)
+                treeView1.Nodes[i].Checked = m.Checked;
         }
 
         private void deleteProcStrip1_Click(object sender, EventArgs e)
@@ -854,13 +850,12 @@ namespace DIN2
         public List<RecordFM> GetChecked()
         {
             List<RecordFM> res = null;
-            TreeView tree = treeView1;
-            for (int i = 0; i < tree.Nodes.Count; i++)
-                if(tree.Nodes[i].Checked)
+            for (int i = 0; i < treeView1.Nodes.Count; i++)
+                if(treeView1.Nodes[i].Checked)
                 {
                     if (res == null) res = new List<RecordFM>();
                     int j;
-                    if (SearchProcess(String_2Int(tree.Nodes[i].Text), out j)) res.Add(RecordFM[j]);
+                    if (SearchProcess(String_2Int(treeView1.Nodes[i].Text), out j)) res.Add(RecordFM[j]);
                 }
             return res;
         }
@@ -903,7 +898,7 @@ namespace DIN2
             pHeadFM = BitConverter.ToInt32(buff, 0);
             for (int i = 0; i < num; i++)
             {
-                byte[] tmp = new byte[4040];
+                byte[] tmp = new byte[Models.RecordFM.SIZE];
                 byte[] rb = new byte[40];
                 // Считали 40 байт ... Дополнительная инф. о прорцессе
                 if (!USB.ReadData(USBcmd.rdFlash, pHeadFM, rb, 20)) return null;
