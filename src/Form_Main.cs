@@ -869,18 +869,18 @@ namespace DIN2
             // Адрес хвоста
             int pTail;
             if (!Request.GetInt(USBcmd.rdTailEE, 0, out pTail)) return null;
-            List<tRecordEE> RecordEE = new List<tRecordEE>();
+            List<tRecordEE> records = new List<tRecordEE>();
             for (int i = 0; i < num; i++)
             {
                 tRecordEE data = Request.GetStatic(pTail);
                 if (data.number != 0)
                 {
-                    RecordEE.Add(data);
+                    records.Add(data);
                     pTail = data.next;
                     Progress++;
                 }
             }
-            return RecordEE;
+            return records;
         }
         /// <summary>
         /// Reads num dynamic records by following a chain that starts at the address returned for
@@ -889,7 +889,7 @@ namespace DIN2
         /// </summary>
         public List<RecordFM> ReadDynamic(int num)
         {
-            List<RecordFM> RecordFM = new List<RecordFM>();
+            List<RecordFM> records = new List<RecordFM>();
             int pHeadFM;
             byte[] buff = new byte[4];
             // Here and below, the length argument is half the byte count: 2 for the 4-byte
@@ -912,14 +912,14 @@ namespace DIN2
                     if (!USB.ReadData(USBcmd.rdFlash, pHeadFM + 40 + j * 400, rb2, 200)) return null;
                     Buffer.BlockCopy(rb2, 0, tmp, 40 + j * 400, rb2.Length);
                 }
-                RecordFM.Add(new RecordFM(tmp));
+                records.Add(new RecordFM(tmp));
                 // The next address comes from the record just parsed, so records can only be read
                 // one after another.
-                pHeadFM = RecordFM[i].recordFM.next;
+                pHeadFM = records[i].recordFM.next;
 
                 Progress++;
             }
-            return RecordFM;
+            return records;
         }
 
         /// <summary>
