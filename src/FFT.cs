@@ -26,7 +26,7 @@ public class FFT
 
         for (int x = 0; x < n; x++)
         {
-            c[x] = (double)Math.Cos(x * 2.0 * Math.PI / n);
+            c[x] = Math.Cos(x * 2.0 * Math.PI / n);
         }
 
         return c;
@@ -40,7 +40,7 @@ public class FFT
 
         for (int x = 0; x < n; x++)
         {
-            c[x] = (double)Math.Cos((bInvert ? -1 : 1) * x * 2.0 * Math.PI / n);
+            c[x] = Math.Cos((bInvert ? -1 : 1) * x * 2.0 * Math.PI / n);
         }
 
         return c;
@@ -51,7 +51,7 @@ public class FFT
 
         for (int x = 0; x < n; x++)
         {
-            c[x] = (double)Math.Sin((bInvert ? -1 : 1) * x * 2.0 * Math.PI / n);
+            c[x] = Math.Sin((bInvert ? -1 : 1) * x * 2.0 * Math.PI / n);
         }
 
         return c;
@@ -63,7 +63,7 @@ public class FFT
 
         for (int x = 0; x < n; x++)
         {
-            c[x] = (double)Math.Sin(x * 2.0 * Math.PI / n);
+            c[x] = Math.Sin(x * 2.0 * Math.PI / n);
         }
 
         return c;
@@ -348,17 +348,16 @@ public class FFT
     /// <param name="iNumber">количество точек в массиве</param>
     static public double[] fft(double[] signal, int windowType, int iNumber)
     {
-        int iLen = iNumber;
-        double[] cos = buildCosTable(iLen);
-        double[] sin = buildSinTable(iLen);
-        double[] window = buildWindow(windowType, iLen);
+        double[] cos = buildCosTable(iNumber);
+        double[] sin = buildSinTable(iNumber);
+        double[] window = buildWindow(windowType, iNumber);
 
         double[] arrdRet = fft(signal, window, cos, sin);
 
         // Only bins below n/2 are returned because the upper half mirrors them for a real input.
-        double[] arrdRet2 = new double[iLen/2];
+        double[] arrdRet2 = new double[iNumber/2];
 
-        for(int i=0;i<iLen/2;i++)
+        for(int i=0;i<iNumber/2;i++)
         {
             arrdRet2[i] = arrdRet[i];
         }
@@ -370,11 +369,10 @@ public class FFT
     /// </summary>
     static public void fft(int iNumber, double[] arrdRe, double[] arrdIm, bool bInvert)
     {
-        int iLen = iNumber;
         // wi is negated in the core, so with bInvert false the net twiddle is e^(-i) and the
         // transform is forward.
-        double[] cos = buildCosTable(iLen, false);
-        double[] sin = buildSinTable(iLen, false);
+        double[] cos = buildCosTable(iNumber, false);
+        double[] sin = buildSinTable(iNumber, false);
         
         fft(arrdRe, arrdIm, cos, sin, bInvert);
     }
@@ -403,9 +401,9 @@ public class FFT
         // so every twiddle becomes cos 0 = 1 and sin 0 = 0.
         switch (base1)
         {
-            case 512: RealInPoints = 4; break;
-            case 1024: RealInPoints = 2; break;
-            case 2048: RealInPoints = 1; break;
+            case N_FFT_512: RealInPoints = 4; break;
+            case N_FFT_1024: RealInPoints = 2; break;
+            case N_FFT_2048: RealInPoints = 1; break;
         }
         n2 = base1;
         n1 = 1;
