@@ -141,11 +141,8 @@ namespace DIN2.Presenters
         public byte[] StringToByteArray(string str, out int num)
         {
             System.Text.Encoding cd = new System.Text.UnicodeEncoding();
-            byte[] bytes = new byte[42];
             num = cd.GetByteCount(str);
-            // GetBytes replaces the 42-byte array, so the output length follows the string length,
-            // not 42.
-            bytes = cd.GetBytes(str);
+            byte[] bytes = cd.GetBytes(str);
             unsafe
             {
                 // Walks UTF-16 code units, joining each byte pair into one little-endian 16-bit

@@ -175,7 +175,7 @@ namespace DIN2.Presenters
                     float[] dataF = new float[4000];
                     for (int j = 0; j < records[i].DataF.Length; j++)
                     {
-                        dataF[j] = (float)records[i].DataF[j];
+                        dataF[j] = records[i].DataF[j];
                     }
                     tFilter tfilter = new tFilter(dataF, records[i].DataF.Length, records[i].recordFM.Fdsc);
                     if (View.LP_Freq != null && View.HP_Freq != null)
