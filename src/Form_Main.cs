@@ -107,7 +107,7 @@ namespace DIN2
         /// </summary>
         public bool checkUSB()
         {
-            //Проверим-ка работоспособность хендлла
+            //Проверим-ка работоспособность хендла
             if ((MyUsbDevice != null))
                 if (MyUsbDevice.IsOpen)
                 {
@@ -411,7 +411,7 @@ namespace DIN2
                     listView1.Items[j].UseItemStyleForSubItems = false;
                     listView1.Items[j].SubItems[1].ForeColor = Color.DarkBlue;
                 }
-                // определяем указарел на процесс.
+                // определяем указатель на процесс.
                 tRecordFM recFM = RecordFM[i].recordFM;
                 listView1.Items[0].SubItems[1].Text = string.Format("№ {0:D2}", recFM.number);
                 listView1.Items[1].SubItems[1].Text = string.Format("{0:D2}.{1:D2}.{2:D4}", recFM.DateTime.date, recFM.DateTime.month, recFM.DateTime.year + 2000);
@@ -900,10 +900,10 @@ namespace DIN2
             {
                 byte[] tmp = new byte[Models.RecordFM.SIZE];
                 byte[] rb = new byte[40];
-                // Считали 40 байт ... Дополнительная инф. о прорцессе
+                // Считали 40 байт ... Дополнительная инф. о процессе
                 if (!USB.ReadData(USBcmd.rdFlash, pHeadFM, rb, 20)) return null;
                 Buffer.BlockCopy(rb, 0, tmp, 0, rb.Length);
-                // Считали 4000 байт ... основная инф. о прорцессе
+                // Считали 4000 байт ... основная инф. о процессе
                 byte[] rb2 = new byte[400];
                 // Block j is read from pHeadFM + 40 + j * 400 and copied to the same offset in
                 // tmp. For example, j = 9 covers bytes 3640 to 4039.

@@ -28,7 +28,7 @@ public class tFilter
     /// </summary>
     private double m_dFreq;
     /// <summary>
-    /// Длинакуска данных дописанног до ближайшей степени 2-ки.
+    /// Длина куска данных, дописанного до ближайшей степени 2-ки.
     /// </summary> 
     private int mSize = 0;
 

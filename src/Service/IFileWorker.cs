@@ -18,7 +18,7 @@ namespace DIN2.Service
         void SavePicture(Image image);
         /// <summary> Загрузить архив динамических данных. </summary>
         List<RecordFM> ReadDynamicArchive(Action<string> errorHandler);
-        /// <summary> Загрузить архив статчисеских данных. </summary>
+        /// <summary> Загрузить архив статических данных. </summary>
         List<tRecordEE> ReadStaticArchive(Action<string> errorHandler);
         /// <summary> Записать архив динамических данных. </summary>
         bool SaveDynamicArchive(List<RecordFM> records, Action<string> errorHandler);
